@@ -44,7 +44,7 @@ namespace Android.Runtime {
 	}
 
 	public static class TypeManager {
-		static readonly Dictionary<string, List<Converter<string, Type>>> lookups = new ();
+		static readonly Dictionary<string, List<Converter<string, Type?>>> lookups = new ();
 
 		// As the real runtime does, registers the packages of each assembly's
 		// Java.Interop.__TypeRegistrations, loaded now or later.
@@ -58,7 +58,7 @@ namespace Android.Runtime {
 		static void RegisterTypes (Assembly assembly) =>
 			assembly.GetType ("Java.Interop.__TypeRegistrations")?.GetMethod ("RegisterPackages")?.Invoke (null, null);
 
-		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookup)
+		public static void RegisterPackages (string[] packages, Converter<string, Type?>[] lookup)
 		{
 			lock (lookups) {
 				for (int i = 0; i < packages.Length; i++) {
@@ -80,7 +80,7 @@ namespace Android.Runtime {
 
 		internal static Type? GetJavaToManagedType (string className)
 		{
-			Converter<string, Type>[] candidates;
+			Converter<string, Type?>[] candidates;
 			lock (lookups) {
 				int slash = className.LastIndexOf ('/');
 				if (slash < 0 || !lookups.TryGetValue (className.Substring (0, slash), out var list))

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Android.App;
 using ElnoNix.Push;
 using ElnoNix.Push.Fcm;
@@ -96,6 +97,17 @@ namespace ElnoNix.Push.Fcm.Tests {
 			Assert.Contains ("java.lang.NullPointerException", e.Message);
 
 			Assert.True (AirshipFirebaseIntegration.IsAirshipPush (Message ("com.elnonix.push.ALERT", "after error")));
+		}
+
+		[Fact]
+		public void ANewThread_AttachesToTheJvmOnItsFirstCall ()
+		{
+			bool? isAirshipPush = null;
+			var thread = new Thread (() => isAirshipPush = AirshipFirebaseIntegration.IsAirshipPush (Message ("com.elnonix.push.ALERT", "thread")));
+			thread.Start ();
+			thread.Join ();
+
+			Assert.True (isAirshipPush);
 		}
 	}
 }

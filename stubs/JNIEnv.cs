@@ -17,7 +17,7 @@ namespace Android.Runtime {
 		const int JNI_VERSION_1_8 = 0x00010008;
 		// The slots of the JNIEnv function table and of the JavaVM invoke table, as jni.h orders them.
 		const int FindClassSlot = 6, ExceptionOccurredSlot = 15, ExceptionClearSlot = 17, NewGlobalRefSlot = 21,
-			DeleteGlobalRefSlot = 22, DeleteLocalRefSlot = 23, AllocObjectSlot = 27, GetObjectClassSlot = 31,
+			DeleteLocalRefSlot = 23, AllocObjectSlot = 27, GetObjectClassSlot = 31,
 			GetMethodIDSlot = 33, CallObjectMethodSlot = 36, CallBooleanMethodSlot = 39, CallIntMethodSlot = 51,
 			CallVoidMethodSlot = 63, CallNonvirtualVoidMethodSlot = 93, GetStaticMethodIDSlot = 113,
 			CallStaticObjectMethodSlot = 116, CallStaticBooleanMethodSlot = 119, CallStaticVoidMethodSlot = 143,
@@ -120,8 +120,6 @@ namespace Android.Runtime {
 		public static void DeleteLocalRef (IntPtr value) => ((delegate* unmanaged<IntPtr, IntPtr, void>) functions [DeleteLocalRefSlot]) (Env, value);
 
 		internal static IntPtr NewGlobalRef (IntPtr value) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) functions [NewGlobalRefSlot]) (Env, value);
-
-		internal static void DeleteGlobalRef (IntPtr value) => ((delegate* unmanaged<IntPtr, IntPtr, void>) functions [DeleteGlobalRefSlot]) (Env, value);
 
 		// A global reference: classes stay loaded for the life of the process.
 		internal static IntPtr FindClass (string name)

@@ -59,7 +59,7 @@ namespace ElnoNix.Push.Fcm {
 		{
 			try {
 				var __a = stackalloc JniArgumentValue [1];
-				__a [0] = new JniArgumentValue (message is null ? IntPtr.Zero : ((global::Java.Lang.Object) message).Handle);
+				__a [0] = new JniArgumentValue (message is null ? IntPtr.Zero : message.Handle);
 				return _members.StaticMethods.InvokeBooleanMethod ("isAirshipPush.(Lcom/google/firebase/messaging/RemoteMessage;)Z", __a);
 			} finally {
 				// Keeps the message wrapper alive until the Java call returns, so its handle stays
@@ -77,8 +77,8 @@ namespace ElnoNix.Push.Fcm {
 		{
 			try {
 				var __a = stackalloc JniArgumentValue [2];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				__a [1] = new JniArgumentValue (message is null ? IntPtr.Zero : ((global::Java.Lang.Object) message).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
+				__a [1] = new JniArgumentValue (message is null ? IntPtr.Zero : message.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("processMessage.(Landroid/content/Context;Lcom/google/firebase/messaging/RemoteMessage;)Ljava/util/concurrent/Future;", __a);
 				// The returned wrapper takes over the Java reference. A Java null result gives
 				// null.
@@ -98,8 +98,8 @@ namespace ElnoNix.Push.Fcm {
 		{
 			try {
 				var __a = stackalloc JniArgumentValue [2];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				__a [1] = new JniArgumentValue (message is null ? IntPtr.Zero : ((global::Java.Lang.Object) message).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
+				__a [1] = new JniArgumentValue (message is null ? IntPtr.Zero : message.Handle);
 				_members.StaticMethods.InvokeVoidMethod ("processMessageSync.(Landroid/content/Context;Lcom/google/firebase/messaging/RemoteMessage;)V", __a);
 			} finally {
 				GC.KeepAlive (context);
@@ -117,7 +117,7 @@ namespace ElnoNix.Push.Fcm {
 		{
 			try {
 				var __a = stackalloc JniArgumentValue [1];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 				_members.StaticMethods.InvokeVoidMethod ("processNewToken.(Landroid/content/Context;)V", __a);
 			} finally {
 				GC.KeepAlive (context);
@@ -133,7 +133,7 @@ namespace ElnoNix.Push.Fcm {
 			IntPtr native_token = JNIEnv.NewString (token);
 			try {
 				var __a = stackalloc JniArgumentValue [2];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 				__a [1] = new JniArgumentValue (native_token);
 				_members.StaticMethods.InvokeVoidMethod ("processNewToken.(Landroid/content/Context;Ljava/lang/String;)V", __a);
 			} finally {

@@ -14,19 +14,19 @@ namespace ElnoNix.Push.Fcm {
 		/// callers only after they are rebuilt.
 		/// </summary>
 		[global::Android.Runtime.Register ("AIRSHIP_VERSION")]
-		public const string AirshipVersion = (string) "17.8.1";
+		public const string AirshipVersion = "17.8.1";
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 		[global::Android.Runtime.Register ("LIBRARY_PACKAGE_NAME")]
-		public const string LibraryPackageName = (string) "com.elnonix.push.fcm";
+		public const string LibraryPackageName = "com.elnonix.push.fcm";
 		/// <summary>
 		/// Ends in ":17.8.1", the same value as AirshipVersion, so the two must be changed
 		/// together.
 		/// </summary>
 		[global::Android.Runtime.Register ("SDK_VERSION")]
-		public const string SdkVersion = (string) "!SDK-VERSION-STRING!:com.elnonix.android:elnonix-fcm:17.8.1";
+		public const string SdkVersion = "!SDK-VERSION-STRING!:com.elnonix.android:elnonix-fcm:17.8.1";
 
 		internal static IntPtr class_ref {
 			get {

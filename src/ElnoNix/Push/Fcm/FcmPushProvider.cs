@@ -245,7 +245,7 @@ namespace ElnoNix.Push.Fcm {
 			try {
 				// One JNI argument held on the stack, so a call makes no heap allocation.
 				var __a = stackalloc JniArgumentValue [1];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getRegistrationToken.(Landroid/content/Context;)Ljava/lang/String;", this, __a);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -282,7 +282,7 @@ namespace ElnoNix.Push.Fcm {
 		{
 			try {
 				var __a = stackalloc JniArgumentValue [1];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("isAvailable.(Landroid/content/Context;)Z", this, __a);
 			} finally {
 				GC.KeepAlive (context);
@@ -316,7 +316,7 @@ namespace ElnoNix.Push.Fcm {
 		{
 			try {
 				var __a = stackalloc JniArgumentValue [1];
-				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__a [0] = new JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("isSupported.(Landroid/content/Context;)Z", this, __a);
 			} finally {
 				GC.KeepAlive (context);

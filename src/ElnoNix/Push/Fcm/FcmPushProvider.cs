@@ -229,9 +229,8 @@ namespace ElnoNix.Push.Fcm {
 		static IntPtr n_GetRegistrationToken_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_context)
 		{
 			global::ElnoNix.Push.Fcm.FcmPushProvider __this = global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Fcm.FcmPushProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer)!;
-			string? __ret = __this.GetRegistrationToken (context);
-			return JNIEnv.NewString (__ret);
+			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.GetRegistrationToken (context));
 		}
 #pragma warning restore 0169
 
@@ -268,9 +267,8 @@ namespace ElnoNix.Push.Fcm {
 		static bool n_IsAvailable_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_context)
 		{
 			global::ElnoNix.Push.Fcm.FcmPushProvider __this = global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Fcm.FcmPushProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer)!;
-			bool __ret = __this.IsAvailable (context);
-			return __ret;
+			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
+			return __this.IsAvailable (context);
 		}
 #pragma warning restore 0169
 
@@ -302,9 +300,8 @@ namespace ElnoNix.Push.Fcm {
 		static bool n_IsSupported_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_context)
 		{
 			global::ElnoNix.Push.Fcm.FcmPushProvider __this = global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Fcm.FcmPushProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer)!;
-			bool __ret = __this.IsSupported (context);
-			return __ret;
+			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
+			return __this.IsSupported (context);
 		}
 #pragma warning restore 0169
 
